@@ -37,6 +37,7 @@ namespace 二维码生成
             uiDataGridView = new Sunny.UI.UIDataGridView();
             uiButton_export_content_to_excel = new Sunny.UI.UIButton();
             uiButton_recognize_all = new Sunny.UI.UIButton();
+            uiButton_save_qr_code = new Sunny.UI.UIButton();
             uiButton_open_folder = new Sunny.UI.UIButton();
             uiGroupBox2 = new Sunny.UI.UIGroupBox();
             pictureBox_qr_code = new System.Windows.Forms.PictureBox();
@@ -60,6 +61,7 @@ namespace 二维码生成
             uiGroupBox_save_qr_code_direct_set.Controls.Add(uiDataGridView);
             uiGroupBox_save_qr_code_direct_set.Controls.Add(uiButton_export_content_to_excel);
             uiGroupBox_save_qr_code_direct_set.Controls.Add(uiButton_recognize_all);
+            uiGroupBox_save_qr_code_direct_set.Controls.Add(uiButton_save_qr_code);
             uiGroupBox_save_qr_code_direct_set.Controls.Add(uiButton_open_folder);
             uiGroupBox_save_qr_code_direct_set.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             uiGroupBox_save_qr_code_direct_set.Location = new System.Drawing.Point(13, 14);
@@ -152,6 +154,20 @@ namespace 二维码生成
             uiButton_recognize_all.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             uiButton_recognize_all.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
             uiButton_recognize_all.Click += uiButton_recognize_all_Click;
+            // 
+            // uiButton_save_qr_code
+            // 
+            uiButton_save_qr_code.Cursor = System.Windows.Forms.Cursors.Hand;
+            uiButton_save_qr_code.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            uiButton_save_qr_code.Location = new System.Drawing.Point(243, 441);
+            uiButton_save_qr_code.MinimumSize = new System.Drawing.Size(1, 1);
+            uiButton_save_qr_code.Name = "uiButton_save_qr_code";
+            uiButton_save_qr_code.Size = new System.Drawing.Size(148, 56);
+            uiButton_save_qr_code.TabIndex = 0;
+            uiButton_save_qr_code.Text = "保存图片";
+            uiButton_save_qr_code.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            uiButton_save_qr_code.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
+            uiButton_save_qr_code.Click += uiButton_save_qr_code_Click;
             // 
             // uiButton_open_folder
             // 

@@ -26,6 +26,7 @@ namespace 二维码生成
         private UIButton uiButton_copy_to_clipboard;
         private ToolTip toolTip1;
         private UIButton uiButton_recognize_all;
+        private UIButton uiButton_save_qr_code;
         private DataGridViewTextBoxColumn _Name;
         private DataGridViewTextBoxColumn Content;
         private DataGridViewTextBoxColumn Result;
