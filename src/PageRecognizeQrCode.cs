@@ -103,8 +103,8 @@ namespace 二维码生成
                 {
                     string path = saveFileDialog.FileName;
                     // The whole table is written, including the format column, which the grid does
-                    // not show.
-                    MiniExcel.SaveAs(path, mDataTable);
+                    // not show; a file the dialog was told to overwrite is replaced.
+                    MiniExcel.SaveAs(path, mDataTable, overwriteFile: true);
                 }
             }
             catch (Exception ex)

@@ -51,28 +51,33 @@ public class PageRecognizeQrCodeTests : IDisposable
 
     static string Decode(Image image) => new BarcodeReader { Options = { CharacterSet = "UTF-8" } }.Decode((Bitmap)image)?.Text;
 
+    static CommonDialog Dialog(Form form) => (CommonDialog)form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form);
+
     void Click(string button, params string[] answer) => Answering(() => Get<Button>(button).PerformClick(), answer);
 
-    // Runs the action and answers the modal dialog it opens (Mono's own dialog form) with the paths;
-    // a message box fails the test.
+    // Runs the action and answers the modal dialog it opens (Mono's own dialog form) with the paths,
+    // and the dialog's own questions with OK; any other message box fails the test.
     void Answering(Action action, params string[] answer)
     {
         string message = null;
+        var answered = new HashSet<Form>();
         var timer = new Timer { Interval = 500 };
         timer.Tick += (s, e) =>
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != page).ToList())
+            var forms = Application.OpenForms.Cast<Form>().Where(f => f != page).ToList();
+            bool dialogOpen = forms.Any(f => Dialog(f) != null);
+            foreach (Form form in forms.Where(answered.Add))
             {
-                var dialog = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form);
+                var dialog = Dialog(form);
                 if (dialog is FileDialog)
                 {
                     Field<ComboBox>(dialog, typeof(FileDialog), "fileNameComboBox").Text = string.Join(" ", answer.Select(path => "\"" + path + "\""));
-                    Field<Button>(dialog, typeof(FileDialog), "openSaveButton").PerformClick();
+                    form.BeginInvoke((Action)Field<Button>(dialog, typeof(FileDialog), "openSaveButton").PerformClick);
                     continue;
                 }
                 if (dialog is FolderBrowserDialog)
                     typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, answer[0]);
-                else
+                else if (!dialogOpen)
                     message = form.Text;
                 form.DialogResult = DialogResult.OK;
             }
@@ -185,6 +190,7 @@ public class PageRecognizeQrCodeTests : IDisposable
     {
         Click("uiButton_open_qr_code_pic", Picture("first.pic"), Picture("second.pic", "第二"));
         string xlsx = Path.Combine(dir, "table.xlsx");
+        File.WriteAllText(xlsx, "replaced");
         Click("uiButton_export_content_to_excel", xlsx);
         var rows = MiniExcel.Query(xlsx, useHeaderRow: true).Cast<IDictionary<string, object>>().ToList();
         Assert.Equal(2, rows.Count);
