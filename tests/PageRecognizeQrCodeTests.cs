@@ -38,8 +38,6 @@ public class PageRecognizeQrCodeTests : IDisposable
 
     DataTable Table => Get<DataTable>("mDataTable");
 
-    // Pictures answered through a file dialog end in .pic: Mono's dialog makes thumbnails of the
-    // pictures it lists on a thread that can deadlock the dialog's closing.
     string Picture(string name, string text = Text)
     {
         var writer = new BarcodeWriter { Format = BarcodeFormat.QR_CODE, Options = new QrCodeEncodingOptions { Width = 200, Height = 200, CharacterSet = "UTF-8", DisableECI = true } };
@@ -71,6 +69,11 @@ public class PageRecognizeQrCodeTests : IDisposable
                 var dialog = Dialog(form);
                 if (dialog is FileDialog)
                 {
+                    // Mono's dialog makes thumbnails of the pictures it lists on a thread that can
+                    // deadlock its closing: that thread is stopped first.
+                    var view = Field<ListView>(dialog, typeof(FileDialog), "mwfFileView");
+                    var thumbnails = Field<object>(view, view.GetType(), "thumbCreator");
+                    thumbnails?.GetType().GetField("stopped", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(thumbnails, true);
                     Field<ComboBox>(dialog, typeof(FileDialog), "fileNameComboBox").Text = string.Join(" ", answer.Select(path => "\"" + path + "\""));
                     form.BeginInvoke((Action)Field<Button>(dialog, typeof(FileDialog), "openSaveButton").PerformClick);
                     continue;
@@ -97,11 +100,11 @@ public class PageRecognizeQrCodeTests : IDisposable
     [Fact]
     public void OpenOnePictureShowsItsText()
     {
-        Click("uiButton_open_qr_code_pic", Picture("qr.pic"));
+        Click("uiButton_open_qr_code_pic", Picture("qr.png"));
         Assert.Equal(Text, Get<TextBox>("uiTextBox_content").Text);
         Assert.NotNull(Get<PictureBox>("pictureBox_qr_code").Image);
 
-        Click("uiButton_open_qr_code_pic", Picture("blank.pic", null));
+        Click("uiButton_open_qr_code_pic", Picture("blank.png", null));
         Assert.Equal("", Get<TextBox>("uiTextBox_content").Text);
     }
 
@@ -109,7 +112,7 @@ public class PageRecognizeQrCodeTests : IDisposable
     public void OpenOrDropSeveralPicturesReplacesTheTable()
     {
         Table.Rows.Add("old");
-        string first = Picture("first.pic"), second = Picture("second.pic", "第二");
+        string first = Picture("first.png"), second = Picture("second.png", "第二");
         Click("uiButton_open_qr_code_pic", first, second);
         Assert.Equal(2, Table.Rows.Count);
         AssertDecoded(0, first, Text);
@@ -143,7 +146,7 @@ public class PageRecognizeQrCodeTests : IDisposable
     [Fact]
     public void RecognizeAllFillsRowsThatHoldOnlyAPath()
     {
-        string path = Picture("only-path.pic");
+        string path = Picture("only-path.png");
         Table.Rows.Add(path);
         Click("uiButton_recognize_all");
         AssertDecoded(0, path, Text);
@@ -152,7 +155,7 @@ public class PageRecognizeQrCodeTests : IDisposable
     [Fact]
     public void ClickRowShowsItsPictureAndText()
     {
-        Call("uiGroupBox2_DragDrop", page, Drag(DataFormats.FileDrop, new[] { Picture("first.pic"), Picture("second.pic", "第二") }));
+        Call("uiGroupBox2_DragDrop", page, Drag(DataFormats.FileDrop, new[] { Picture("first.png"), Picture("second.png", "第二") }));
         var grid = Get<DataGridView>("uiDataGridView");
         var pictureBox = Get<PictureBox>("pictureBox_qr_code");
         // The second click is on the blank row below the table's rows: it changes nothing.
@@ -169,7 +172,7 @@ public class PageRecognizeQrCodeTests : IDisposable
     [Fact]
     public void CopyToClipboardHoldsTheText()
     {
-        Click("uiButton_open_qr_code_pic", Picture("qr.pic"));
+        Click("uiButton_open_qr_code_pic", Picture("qr.png"));
         Click("uiButton_copy_to_clipboard");
         Assert.Equal(Text, Clipboard.GetText());
     }
@@ -177,8 +180,8 @@ public class PageRecognizeQrCodeTests : IDisposable
     [Fact]
     public void SavePictureWritesTheShownPicture()
     {
-        Click("uiButton_open_qr_code_pic", Picture("qr.pic"));
-        string saved = Path.Combine(dir, "saved.pic");
+        Click("uiButton_open_qr_code_pic", Picture("qr.png"));
+        string saved = Path.Combine(dir, "saved.png");
         Click("uiButton_save_qr_code", saved);
         using (var bitmap = new Bitmap(saved))
             Assert.Equal(Text, Decode(bitmap));
@@ -188,13 +191,13 @@ public class PageRecognizeQrCodeTests : IDisposable
     [Fact]
     public void ExportWritesAllFourColumnsAndARowAPicture()
     {
-        Click("uiButton_open_qr_code_pic", Picture("first.pic"), Picture("second.pic", "第二"));
+        Click("uiButton_open_qr_code_pic", Picture("first.png"), Picture("second.png", "第二"));
         string xlsx = Path.Combine(dir, "table.xlsx");
         File.WriteAllText(xlsx, "replaced");
         Click("uiButton_export_content_to_excel", xlsx);
         var rows = MiniExcel.Query(xlsx, useHeaderRow: true).Cast<IDictionary<string, object>>().ToList();
         Assert.Equal(2, rows.Count);
         Assert.Equal(new[] { "图片路径", "识别内容", "格式", "结果" }, rows[0].Keys);
-        Assert.Equal(new object[] { Path.Combine(dir, "second.pic"), "第二", "QR_CODE", "识别完成" }, rows[1].Values);
+        Assert.Equal(new object[] { Path.Combine(dir, "second.png"), "第二", "QR_CODE", "识别完成" }, rows[1].Values);
     }
 }
