@@ -70,11 +70,16 @@ namespace 二维码生成
 
         private void uiButton_copy_to_clipboard_Click(object sender, EventArgs e)
         {
+            // SetText refuses empty text, which is what an image with no code leaves.
+            if (string.IsNullOrEmpty(uiTextBox_content.Text))
+                return;
             Clipboard.SetText(uiTextBox_content.Text);
         }
 
         private void uiButton_save_qr_code_Click(object sender, EventArgs e)
         {
+            if (pictureBox_qr_code.Image == null)
+                return;
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.InitialDirectory = "C:\\";
             saveFileDialog.Filter = "Images(*.jpg,*.jpeg,*.bmp,*.png,*.gif)|*.jpg;*.jpeg;*.bmp;*.png;*.gif";
@@ -124,13 +129,15 @@ namespace 二维码生成
                 int totalCount = dataTable.Rows.Count;
                 if (totalCount <= rowIndex)
                     return;
-                DataRow dataRow = dataTable.Rows[rowIndex];
+                // The grid may be sorted, so the row is taken from the grid row, not the table index.
+                DataRow dataRow = ((DataRowView)uiDataGridView.Rows[rowIndex].DataBoundItem).Row;
                 string path = dataRow["图片路径"].ToString();
                 uiTextBox_content.Text = dataRow["识别内容"].ToString();
                 // Same copy-then-dispose pattern as in handleFilePaths, so the clicked file is not
                 // left locked.
                 Bitmap bmp = new Bitmap(path);
                 Bitmap img = new Bitmap(bmp);
+                pictureBox_qr_code.Image?.Dispose();
                 pictureBox_qr_code.Image = img;
                 bmp.Dispose();
 
@@ -149,9 +156,8 @@ namespace 二维码生成
             {
                 string path = fb.SelectedPath;
                 var files = Directory.GetFiles(path);
-                // EndsWith here is case-sensitive, so only files whose extensions match these
-                // exact lower-case endings are listed.
-                var imgFiles = files.Where(fileName => fileName.EndsWith(".jpg") || fileName.EndsWith(".jpeg") || fileName.EndsWith(".png") || fileName.EndsWith("bmp"))
+                // The endings are matched ignoring case, so a camera's .JPG is listed too.
+                var imgFiles = files.Where(fileName => new[] { ".jpg", ".jpeg", ".png", "bmp" }.Any(ending => fileName.EndsWith(ending, StringComparison.OrdinalIgnoreCase)))
                     .ToList();
                 foreach (var imgFile in imgFiles)
                 {
@@ -187,8 +193,8 @@ namespace 二维码生成
         /// </summary>
         private string GetQRCodeFromImage(Bitmap image, out BarcodeFormat format)
         {
-            // Placeholder returned when decoding finds nothing, so an undecoded image still
-            // reports CODABAR as its format alongside null text.
+            // Placeholder returned when decoding finds nothing; the table leaves the format empty
+            // for an image with no text.
             format = BarcodeFormat.CODABAR;
             var result = mReader.Decode(image);
             if (result != null)
@@ -216,6 +222,7 @@ namespace 二维码生成
                     // moved or deleted while it is still displayed.
                     Bitmap bmp = new Bitmap(filePaths[0]);
                     Bitmap img = new Bitmap(bmp);
+                    pictureBox_qr_code.Image?.Dispose();
                     pictureBox_qr_code.Image = img;
 
           
@@ -235,38 +242,45 @@ namespace 二维码生成
             {
                 // In the batch case only the first file is previewed; the rest go to the table
                 // only.
-                Bitmap bmp = new Bitmap(filePaths[0]);
-                Bitmap img = new Bitmap(bmp);
-                pictureBox_qr_code.Image = img;
-                bmp.Dispose();
+                try
+                {
+                    Bitmap bmp = new Bitmap(filePaths[0]);
+                    Bitmap img = new Bitmap(bmp);
+                    pictureBox_qr_code.Image?.Dispose();
+                    pictureBox_qr_code.Image = img;
+                    bmp.Dispose();
+                }
+                catch (Exception ex)
+                {
+                    uiTextBox_content.Text = ex.ToString();
+                }
                 // A multi-file open or drop replaces the whole table, while the folder button
                 // appends to it.
                 mDataTable.Clear();
                 foreach (string imgFile in filePaths)
                 {
-                    using (Bitmap bitmap = new Bitmap(imgFile))
+                    Bitmap bitmap = null;
+                    DataRow newRow = mDataTable.NewRow();
+                    newRow["图片路径"] = imgFile;
+                    try
                     {
-                        DataRow newRow = mDataTable.NewRow();
-                        newRow["图片路径"] = imgFile;
-                        try
-                        {
-                            BarcodeFormat format = 0;
-                            newRow["识别内容"] = GetQRCodeFromImage(bitmap, out format);
-                            newRow["格式"] = format.ToString();
-                            newRow["结果"] = "识别完成";
-                        }
-                        catch (Exception exception)
-                        {
-                            newRow["结果"] = "识别失败" + exception.ToString();
-                            // The finally block still runs after this continue, so a failed image
-                            // still gets a row, with only its path and the failure text.
-                            continue;
-                        }
-                        finally
-                        {
-                            mDataTable.Rows.Add(newRow);
-                            bitmap.Dispose();
-                        }
+                        bitmap = new Bitmap(imgFile);
+                        BarcodeFormat format = 0;
+                        newRow["识别内容"] = GetQRCodeFromImage(bitmap, out format);
+                        newRow["格式"] = newRow.IsNull("识别内容") ? null : format.ToString();
+                        newRow["结果"] = "识别完成";
+                    }
+                    catch (Exception exception)
+                    {
+                        newRow["结果"] = "识别失败" + exception.ToString();
+                        // The finally block still runs after this continue, so a failed image
+                        // still gets a row, with only its path and the failure text.
+                        continue;
+                    }
+                    finally
+                    {
+                        mDataTable.Rows.Add(newRow);
+                        bitmap?.Dispose();
                     }
                 }
                 updateDataGridView();
@@ -299,24 +313,23 @@ namespace 二维码生成
                 string path = mDataTable.Rows[i]["图片路径"].ToString();
                 // Rows added from a folder hold only a path, and this fills in content, format and
                 // result for every row, including ones decoded before.
-                using (Bitmap bitmap = new Bitmap(path))
+                Bitmap bitmap = null;
+                try
                 {
-                    try
-                    {
-                        BarcodeFormat format = 0;
-                        mDataTable.Rows[i]["识别内容"]= GetQRCodeFromImage(bitmap, out format);
-                        mDataTable.Rows[i]["格式"] = format.ToString();
-                        mDataTable.Rows[i]["结果"] = "识别完成";
-                    }
-                    catch (Exception exception)
-                    {
-                        mDataTable.Rows[i]["结果"] = "识别失败" + exception.ToString();
-                        continue;
-                    }
-                    finally
-                    {
-                        bitmap.Dispose();
-                    }
+                    bitmap = new Bitmap(path);
+                    BarcodeFormat format = 0;
+                    mDataTable.Rows[i]["识别内容"]= GetQRCodeFromImage(bitmap, out format);
+                    mDataTable.Rows[i]["格式"] = mDataTable.Rows[i].IsNull("识别内容") ? null : format.ToString();
+                    mDataTable.Rows[i]["结果"] = "识别完成";
+                }
+                catch (Exception exception)
+                {
+                    mDataTable.Rows[i]["结果"] = "识别失败" + exception.ToString();
+                    continue;
+                }
+                finally
+                {
+                    bitmap?.Dispose();
                 }
             }
             updateDataGridView();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -47,6 +48,13 @@ public class PageRecognizeQrCodeTests : IDisposable
         return path;
     }
 
+    string Broken(string name)
+    {
+        string path = Path.Combine(dir, name);
+        File.WriteAllText(path, "not a picture");
+        return path;
+    }
+
     static string Decode(Image image) => new BarcodeReader { Options = { CharacterSet = "UTF-8" } }.Decode((Bitmap)image)?.Text;
 
     static CommonDialog Dialog(Form form) => (CommonDialog)form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form);
@@ -86,13 +94,19 @@ public class PageRecognizeQrCodeTests : IDisposable
             }
         };
         timer.Start();
-        action();
-        timer.Dispose();
+        try { action(); }
+        finally { timer.Dispose(); }
         Assert.Null(message);
     }
 
     void AssertDecoded(int row, string path, string content) =>
         Assert.Equal(new object[] { path, content, "QR_CODE", "识别完成" }, Table.Rows[row].ItemArray);
+
+    void AssertFailed(int row, string path)
+    {
+        Assert.Equal(path, Table.Rows[row]["图片路径"]);
+        Assert.StartsWith("识别失败", (string)Table.Rows[row]["结果"]);
+    }
 
     static DragEventArgs Drag(string format, object data) =>
         new DragEventArgs(new DataObject(format, data), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
@@ -129,6 +143,12 @@ public class PageRecognizeQrCodeTests : IDisposable
         Assert.Equal(2, Table.Rows.Count);
         AssertDecoded(0, second, "第二");
         AssertDecoded(1, first, Text);
+
+        // A file that is no picture, even the first one, gets a failure row and the rest are read.
+        string broken = Broken("broken.png");
+        Call("uiGroupBox2_DragDrop", page, Drag(DataFormats.FileDrop, new[] { broken, second }));
+        AssertFailed(0, broken);
+        AssertDecoded(1, second, "第二");
     }
 
     [Fact]
@@ -136,20 +156,22 @@ public class PageRecognizeQrCodeTests : IDisposable
     {
         Table.Rows.Add("kept");
         Directory.CreateDirectory(Path.Combine(dir, "folder"));
-        string png = Picture("folder/a.png"), jpg = Picture("folder/b.jpg");
+        string png = Picture("folder/a.png"), jpg = Picture("folder/b.jpg"), upper = Picture("folder/E.PNG");
         Picture("folder/c.gif");
         File.WriteAllText(Path.Combine(dir, "folder/d.txt"), "");
         Click("uiButton_open_folder", Path.Combine(dir, "folder"));
-        Assert.Equal(new[] { png, jpg, "kept" }, Table.Rows.Cast<DataRow>().Select(row => (string)row["图片路径"]).OrderBy(path => path, StringComparer.Ordinal));
+        Assert.Equal(new[] { upper, png, jpg, "kept" }, Table.Rows.Cast<DataRow>().Select(row => (string)row["图片路径"]).OrderBy(path => path, StringComparer.Ordinal));
     }
 
     [Fact]
     public void RecognizeAllFillsRowsThatHoldOnlyAPath()
     {
-        string path = Picture("only-path.png");
+        string broken = Broken("broken.png"), path = Picture("only-path.png");
+        Table.Rows.Add(broken);
         Table.Rows.Add(path);
         Click("uiButton_recognize_all");
-        AssertDecoded(0, path, Text);
+        AssertFailed(0, broken);
+        AssertDecoded(1, path, Text);
     }
 
     [Fact]
@@ -167,6 +189,14 @@ public class PageRecognizeQrCodeTests : IDisposable
             Assert.Equal("第二", Get<TextBox>("uiTextBox_content").Text);
             Assert.Equal("第二", Decode(pictureBox.Image));
         }
+
+        // Sorted by path, descending, the second row is the first picture.
+        grid.Sort(grid.Columns[0], ListSortDirection.Descending);
+        grid.ClearSelection();
+        grid.Rows[1].Cells[0].Selected = true;
+        Answering(() => Call("uiDataGridView_CellClick", grid, new DataGridViewCellEventArgs(0, 1)));
+        Assert.Equal(Text, Get<TextBox>("uiTextBox_content").Text);
+        Assert.Equal(Text, Decode(pictureBox.Image));
     }
 
     [Fact]
@@ -175,13 +205,21 @@ public class PageRecognizeQrCodeTests : IDisposable
         Click("uiButton_open_qr_code_pic", Picture("qr.png"));
         Click("uiButton_copy_to_clipboard");
         Assert.Equal(Text, Clipboard.GetText());
+
+        // No code found leaves the text empty, and copying it fails nothing.
+        Click("uiButton_open_qr_code_pic", Picture("blank.png", null));
+        Click("uiButton_copy_to_clipboard");
     }
 
     [Fact]
     public void SavePictureWritesTheShownPicture()
     {
-        Click("uiButton_open_qr_code_pic", Picture("qr.png"));
+        // With no picture shown yet there is nothing to save.
         string saved = Path.Combine(dir, "saved.png");
+        Click("uiButton_save_qr_code", saved);
+        Assert.False(File.Exists(saved));
+
+        Click("uiButton_open_qr_code_pic", Picture("qr.png"));
         Click("uiButton_save_qr_code", saved);
         using (var bitmap = new Bitmap(saved))
             Assert.Equal(Text, Decode(bitmap));
