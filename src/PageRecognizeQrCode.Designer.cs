@@ -33,7 +33,7 @@ namespace 二维码生成
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
-            uiGroupBox_save_qr_code_direct_set = new Sunny.UI.UIGroupBox();
+            uiGroupBox_recognize_all = new Sunny.UI.UIGroupBox();
             uiDataGridView = new Sunny.UI.UIDataGridView();
             uiButton_export_content_to_excel = new Sunny.UI.UIButton();
             uiButton_recognize_all = new Sunny.UI.UIButton();
@@ -49,31 +49,31 @@ namespace 二维码生成
             _Name = new System.Windows.Forms.DataGridViewTextBoxColumn();
             Content = new System.Windows.Forms.DataGridViewTextBoxColumn();
             Result = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            uiGroupBox_save_qr_code_direct_set.SuspendLayout();
+            uiGroupBox_recognize_all.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)uiDataGridView).BeginInit();
             uiGroupBox2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)pictureBox_qr_code).BeginInit();
             uiGroupBox1.SuspendLayout();
             SuspendLayout();
             // 
-            // uiGroupBox_save_qr_code_direct_set
+            // uiGroupBox_recognize_all
             // 
-            uiGroupBox_save_qr_code_direct_set.Controls.Add(uiDataGridView);
-            uiGroupBox_save_qr_code_direct_set.Controls.Add(uiButton_export_content_to_excel);
-            uiGroupBox_save_qr_code_direct_set.Controls.Add(uiButton_recognize_all);
-            uiGroupBox_save_qr_code_direct_set.Controls.Add(uiButton_save_qr_code);
-            uiGroupBox_save_qr_code_direct_set.Controls.Add(uiButton_open_folder);
-            uiGroupBox_save_qr_code_direct_set.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
-            uiGroupBox_save_qr_code_direct_set.Location = new System.Drawing.Point(13, 14);
-            uiGroupBox_save_qr_code_direct_set.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            uiGroupBox_save_qr_code_direct_set.MinimumSize = new System.Drawing.Size(1, 1);
-            uiGroupBox_save_qr_code_direct_set.Name = "uiGroupBox_save_qr_code_direct_set";
-            uiGroupBox_save_qr_code_direct_set.Padding = new System.Windows.Forms.Padding(0, 32, 0, 0);
-            uiGroupBox_save_qr_code_direct_set.Size = new System.Drawing.Size(450, 529);
-            uiGroupBox_save_qr_code_direct_set.TabIndex = 5;
-            uiGroupBox_save_qr_code_direct_set.Text = "批量识别";
-            uiGroupBox_save_qr_code_direct_set.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            uiGroupBox_save_qr_code_direct_set.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
+            uiGroupBox_recognize_all.Controls.Add(uiDataGridView);
+            uiGroupBox_recognize_all.Controls.Add(uiButton_export_content_to_excel);
+            uiGroupBox_recognize_all.Controls.Add(uiButton_recognize_all);
+            uiGroupBox_recognize_all.Controls.Add(uiButton_save_qr_code);
+            uiGroupBox_recognize_all.Controls.Add(uiButton_open_folder);
+            uiGroupBox_recognize_all.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            uiGroupBox_recognize_all.Location = new System.Drawing.Point(13, 14);
+            uiGroupBox_recognize_all.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            uiGroupBox_recognize_all.MinimumSize = new System.Drawing.Size(1, 1);
+            uiGroupBox_recognize_all.Name = "uiGroupBox_recognize_all";
+            uiGroupBox_recognize_all.Padding = new System.Windows.Forms.Padding(0, 32, 0, 0);
+            uiGroupBox_recognize_all.Size = new System.Drawing.Size(450, 529);
+            uiGroupBox_recognize_all.TabIndex = 5;
+            uiGroupBox_recognize_all.Text = "批量识别";
+            uiGroupBox_recognize_all.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            uiGroupBox_recognize_all.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
             // 
             // uiDataGridView
             // 
@@ -301,13 +301,13 @@ namespace 二维码生成
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             ClientSize = new System.Drawing.Size(810, 560);
             Controls.Add(uiGroupBox2);
-            Controls.Add(uiGroupBox_save_qr_code_direct_set);
+            Controls.Add(uiGroupBox_recognize_all);
             Controls.Add(uiGroupBox1);
             Name = "PageRecognizeQrCode";
             Text = "二维码生成";
             ZoomScaleRect = new System.Drawing.Rectangle(15, 15, 800, 450);
-            Load += Form1_Load;
-            uiGroupBox_save_qr_code_direct_set.ResumeLayout(false);
+            Load += PageRecognizeQrCode_Load;
+            uiGroupBox_recognize_all.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)uiDataGridView).EndInit();
             uiGroupBox2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)pictureBox_qr_code).EndInit();

@@ -19,7 +19,7 @@ namespace 二维码生成
         private UITextBox uiTextBox_content;
         private PictureBox pictureBox_qr_code;
         private UIGroupBox uiGroupBox2;
-        private UIGroupBox uiGroupBox_save_qr_code_direct_set;
+        private UIGroupBox uiGroupBox_recognize_all;
         private UIDataGridView uiDataGridView;
         private UIButton uiButton_open_folder;
         private UIButton uiButton_export_content_to_excel;
@@ -45,7 +45,7 @@ namespace 二维码生成
         /// These column names are also used as row keys and as the grid's DataPropertyName values,
         /// so they must match exactly.
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e)
+        private void PageRecognizeQrCode_Load(object sender, EventArgs e)
         {
             DataColumn columnFileName = new DataColumn("图片路径");
             DataColumn columnContent = new DataColumn("识别内容");
@@ -63,9 +63,9 @@ namespace 二维码生成
         {
             // A new BindingSource is created on every refresh so the grid rebinds and shows rows
             // added to or cleared from the table.
-            BindingSource mbindingsource = new BindingSource();
-            mbindingsource.DataSource = mDataTable;
-            uiDataGridView.DataSource = mbindingsource;
+            BindingSource bindingSource = new BindingSource();
+            bindingSource.DataSource = mDataTable;
+            uiDataGridView.DataSource = bindingSource;
         }
 
         private void uiButton_copy_to_clipboard_Click(object sender, EventArgs e)
@@ -303,11 +303,11 @@ namespace 二维码生成
 
         private void uiButton_recognize_all_Click(object sender, EventArgs e)
         {
-            BindingSource mbindingsource = new BindingSource();
-            mbindingsource = (BindingSource) uiDataGridView.DataSource;
+            BindingSource bindingSource = new BindingSource();
+            bindingSource = (BindingSource) uiDataGridView.DataSource;
             // The field is rebound to whatever table the grid is showing, so the loop and any
             // later export work on the same rows.
-            mDataTable = (DataTable)mbindingsource.DataSource;
+            mDataTable = (DataTable)bindingSource.DataSource;
             for (int i = 0; i < mDataTable.Rows.Count; i++)
             {
                 string path = mDataTable.Rows[i]["图片路径"].ToString();

@@ -21,7 +21,7 @@ public class PageRecognizeQrCodeTests : IDisposable
 
     public PageRecognizeQrCodeTests()
     {
-        // Shown as Program shows it, so Form1_Load builds the table.
+        // Shown as Program shows it, so PageRecognizeQrCode_Load builds the table.
         page.Show();
     }
 
