@@ -226,7 +226,7 @@ namespace 二维码生成
                     pictureBox_qr_code.Image = img;
 
           
-                    BarcodeFormat format = 0;
+                    BarcodeFormat format;
                     // GetQRCodeFromImage returns null when nothing is found, so an image with no
                     // code leaves the text box empty.
                     uiTextBox_content.Text = GetQRCodeFromImage(bmp, out format);
@@ -265,7 +265,7 @@ namespace 二维码生成
                     try
                     {
                         bitmap = new Bitmap(imgFile);
-                        BarcodeFormat format = 0;
+                        BarcodeFormat format;
                         newRow["识别内容"] = GetQRCodeFromImage(bitmap, out format);
                         newRow["格式"] = newRow.IsNull("识别内容") ? null : format.ToString();
                         newRow["结果"] = "识别完成";
@@ -303,8 +303,7 @@ namespace 二维码生成
 
         private void uiButton_recognize_all_Click(object sender, EventArgs e)
         {
-            BindingSource bindingSource = new BindingSource();
-            bindingSource = (BindingSource) uiDataGridView.DataSource;
+            BindingSource bindingSource = (BindingSource)uiDataGridView.DataSource;
             // The field is rebound to whatever table the grid is showing, so the loop and any
             // later export work on the same rows.
             mDataTable = (DataTable)bindingSource.DataSource;
@@ -317,7 +316,7 @@ namespace 二维码生成
                 try
                 {
                     bitmap = new Bitmap(path);
-                    BarcodeFormat format = 0;
+                    BarcodeFormat format;
                     mDataTable.Rows[i]["识别内容"]= GetQRCodeFromImage(bitmap, out format);
                     mDataTable.Rows[i]["格式"] = mDataTable.Rows[i].IsNull("识别内容") ? null : format.ToString();
                     mDataTable.Rows[i]["结果"] = "识别完成";
